@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Security.Cryptography;
+
+namespace Weather_Slice
+{
+    static class Helpers
+    {
+        internal static string ProjectName = "weatherslice";
+        internal static string DefaultTitle = "Weather Slice";
+        /// <summary>
+        /// Read once, at type initialization, from the "API Key" file next to the executable. A
+        /// missing file makes every member of Helpers fail with a TypeInitializationException.
+        /// </summary>
+        internal static string APIKey = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "API Key"));
+
+        internal static string ISOToTime(string p)
+        {
+            return DateTime.Parse(p, null, System.Globalization.DateTimeStyles.RoundtripKind).ToShortTimeString();
+        }
+
+        internal static string ISOToDate(string p)
+        {
+            return DateTime.Parse(p, null, System.Globalization.DateTimeStyles.RoundtripKind).ToShortDateString();
+        }
+
+        internal static string GetMD5Hash(string TextToHash)
+        {
+            if (TextToHash == null || TextToHash.Length == 0)
+            {
+                return string.Empty;
+            }
+
+            // Encoding.Default is the system ANSI code page, so non-ASCII input hashes differently
+            // on other machines.
+            byte[] valueBytes = Encoding.Default.GetBytes((string)TextToHash);
+            MD5 md5 = new MD5CryptoServiceProvider();
+            byte[] hash = md5.ComputeHash(valueBytes);
+            return BitConverter.ToString(hash).ToLower().Replace("-", "");
+        }
+        
+        /// <summary>
+        /// Throws on an empty or null string, because Substring(0, 1) needs at least one character.
+        /// </summary>
+        internal static string UpperCaseFirstLetter(string foo)
+        {
+            String First = foo.Substring(0, 1);
+            String Rest = foo.Substring(1, foo.Length - 1);
+            return First.ToUpper() + Rest;
+        }
+
+        /// <summary>
+        /// The checksum is the lowercase hex MD5 of ProjectName, key and CityID, with no
+        /// separators. The URL is fixed at type initialization, so setting changes need a restart.
+        /// </summary>
+        internal static string Query = "http://api.wetter.com/forecast/weather/city/" +
+                                        Properties.Settings.Default.CityID +
+                                        "/project/" + ProjectName + "/cs/" +
+                                        GetMD5Hash(ProjectName + APIKey + Properties.Settings.Default.CityID);
+
+
+    }
+
+}
