@@ -9,6 +9,11 @@ namespace Weather_Slice
     {
         internal static string ProjectName = "weatherslice";
         internal static string DefaultTitle = "Weather Slice";
+
+        // An explicit static constructor makes the fields below initialize at the first access,
+        // inside the caller's try block, not earlier when the runtime compiles the caller.
+        static Helpers() { }
+
         /// <summary>
         /// Read once, at type initialization, from the "API Key" file next to the executable. A
         /// missing file makes every member of Helpers fail with a TypeInitializationException.
