@@ -37,7 +37,7 @@ namespace WeatherSlice.Tests
         }
 
         [Fact]
-        public void StartRunsTheMainformFullScreenTopmostAndFetchesAtOnce()
+        public void StartRunsTheMainformTopmostAndFetchesAtOnce()
         {
             Form started = null;
             string title = null;
@@ -63,6 +63,7 @@ namespace WeatherSlice.Tests
         {
             using (var form = new Mainform())
             {
+                // Without a window manager a shown window reports Normal, so this is read before Show.
                 Assert.Equal(FormWindowState.Maximized, form.WindowState);
                 Assert.Equal(Title, form.Text);
                 Assert.Equal(DateTime.Today.AddHours(11).ToShortTimeString(), Find<Label>(form, "Mittagslabel").Text);
