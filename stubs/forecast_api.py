@@ -28,7 +28,6 @@ SLOT_TAGS = ("w", "w_txt", "tn", "tx", "pc", "ws")
 def forecast_document(city_id, city, credit, day):
     """The reply: city name, forecast date and credit first, then the time slots in data order."""
     root = ElementTree.Element("city")
-    ElementTree.SubElement(root, "city_code").text = city_id
     ElementTree.SubElement(root, "name").text = city["name"]
     credit_element = ElementTree.SubElement(root, "credit")
     ElementTree.SubElement(credit_element, "text").text = credit["text"]
