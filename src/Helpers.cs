@@ -39,7 +39,7 @@ namespace Weather_Slice
 
             // Encoding.Default is the system ANSI code page, so non-ASCII input hashes differently
             // on other machines.
-            byte[] valueBytes = Encoding.Default.GetBytes((string)TextToHash);
+            byte[] valueBytes = Encoding.Default.GetBytes(TextToHash);
             MD5 md5 = new MD5CryptoServiceProvider();
             byte[] hash = md5.ComputeHash(valueBytes);
             return BitConverter.ToString(hash).ToLower().Replace("-", "");

@@ -87,7 +87,7 @@ namespace Weather_Slice
                 // "Updating" text.
                 Mittagslabel.Text = Abendslabel.Text = Wettermittags.Text = Wetterabends.Text = String.Empty;
                 Mittagsbild.Image = Abendsbild.Image = null;
-                Text = e.Message.ToString();
+                Text = e.Message;
             }
 
         }
