@@ -20,14 +20,14 @@ namespace Weather_Slice
         /// </summary>
         internal static string APIKey = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "API Key"));
 
-        internal static string ISOToTime(string p)
+        internal static string ISOToTime(string ISODateTime)
         {
-            return DateTime.Parse(p, null, System.Globalization.DateTimeStyles.RoundtripKind).ToShortTimeString();
+            return DateTime.Parse(ISODateTime, null, System.Globalization.DateTimeStyles.RoundtripKind).ToShortTimeString();
         }
 
-        internal static string ISOToDate(string p)
+        internal static string ISOToDate(string ISODateTime)
         {
-            return DateTime.Parse(p, null, System.Globalization.DateTimeStyles.RoundtripKind).ToShortDateString();
+            return DateTime.Parse(ISODateTime, null, System.Globalization.DateTimeStyles.RoundtripKind).ToShortDateString();
         }
 
         internal static string GetMD5Hash(string TextToHash)
@@ -48,10 +48,10 @@ namespace Weather_Slice
         /// <summary>
         /// Throws on an empty or null string, because Substring(0, 1) needs at least one character.
         /// </summary>
-        internal static string UpperCaseFirstLetter(string foo)
+        internal static string UpperCaseFirstLetter(string Text)
         {
-            String First = foo.Substring(0, 1);
-            String Rest = foo.Substring(1, foo.Length - 1);
+            String First = Text.Substring(0, 1);
+            String Rest = Text.Substring(1, Text.Length - 1);
             return First.ToUpper() + Rest;
         }
 
