@@ -70,7 +70,7 @@ namespace Weather_Slice
             this.Creditlink.TabIndex = 1;
             this.Creditlink.TabStop = true;
             this.Creditlink.Text = global::Weather_Slice.Properties.Settings.Default.CreditString;
-            this.Creditlink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked_1);
+            this.Creditlink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.Creditlink_LinkClicked);
             // 
             // splitContainer1
             // 

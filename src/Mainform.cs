@@ -28,7 +28,7 @@ namespace Weather_Slice
             GetForecast();
         }
 
-        private void linkLabel1_LinkClicked_1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void Creditlink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Uri creditUri;
             // Only absolute http or https URLs are opened. CreditURL is saved from downloaded
